@@ -1,0 +1,97 @@
+using System;
+using System.Text.RegularExpressions;
+using System.Collections.Generic;
+
+namespace Bank_Teszt
+{
+    public class TBank
+    {
+        private string nev;
+        private string szulido;
+        private string szlaszam;
+        private int egyenleg;
+
+        private static string pattern = "^00000000";
+        /// <summary>
+        /// Not anchored at the end, so trailing text after the third block still passes.
+        /// </summary>
+        private static string pattern2 = "........-{1}[0-9]{8}-{1}[0-9]{8}";
+
+        Regex regex = new Regex(pattern);
+        Regex regex2 = new Regex(pattern2);
+        public List<string> szamlak = new List<string>();
+        public TBank(string nev, string szulido, string szlaszam, int egyenleg)
+        {
+            this.nev = nev;
+            this.szulido = szulido;
+            // An invalid number leaves the field null while name and balance are still set.
+            if (EllSzla(szlaszam))
+            {
+                this.szlaszam = szlaszam;
+            }
+            this.egyenleg = egyenleg;
+
+        }
+        public bool EllSzla(string szlaszam)
+        {
+            // Split on '-' keeps the first block in element 0 even without a dash, so the prefix
+            // check never indexes out of range.
+            string[] radek = szlaszam.Split('-');
+            // A first block of eight zeros is rejected even if the rest matches.
+            if (!regex.IsMatch(radek[0]))
+            {
+                if (regex2.IsMatch(szlaszam))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+        public bool Penzkivet(string szlaszam, int osszeg)
+        {
+            // Strict comparison: withdrawing the exact balance is refused, leaving at least one
+            // unit.
+            if (egyenleg > osszeg && this.szlaszam == szlaszam)
+            {
+                egyenleg -= osszeg;
+                return true;
+            }
+            return false;
+        }
+        public bool PenzJovair(TBank user,int osszeg)
+        {
+            user.egyenleg += osszeg;
+            return true;
+        }
+        public bool Atutal(TBank kuldo, TBank kedvezmenyezett, int osszeg) 
+        {
+            // Same strict rule as withdrawal; the sender cannot empty the balance.
+            if (kuldo.egyenleg > osszeg)
+            {
+                kedvezmenyezett.PenzJovair(kedvezmenyezett, osszeg);
+                kuldo.egyenleg -= osszeg;
+                return true;
+            }
+            return false;
+        }
+        public string getTulaj(TBank user)
+        {
+            return user.nev;
+        }
+        /// <summary>
+        /// Results accumulate in the shared field, so repeated calls return earlier matches again.
+        /// </summary>
+        public List<string> getSzamlak(string nev, List<TBank> users)
+        {
+
+            foreach (TBank user in users)
+            {
+                if (user.nev == nev)
+                {
+                    szamlak.Add(user.szlaszam);
+                }
+            }
+            return szamlak;
+        }
+    }
+}
