@@ -1,5 +1,6 @@
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using System;
+using System.Collections.Generic;
 
 namespace Bank_Teszt.Tests
 {
@@ -30,6 +31,86 @@ namespace Bank_Teszt.Tests
             }
             sr.Close();
             fs.Close();
+        }
+
+        [TestMethod()]
+        public void MainTest()
+        {
+            System.IO.TextReader input = Console.In;
+            Console.SetIn(new System.IO.StringReader(Environment.NewLine));
+            try
+            {
+                typeof(TBank).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
+            }
+            finally
+            {
+                Console.SetIn(input);
+            }
+        }
+
+        [TestMethod()]
+        public void EllSzlaTest()
+        {
+            TBank bank = new TBank("Anna", "1990.03.15", "00000000-12345678-12345678", 1000);
+            Assert.IsTrue(bank.EllSzla("00000001-00000001-00000001"));
+            Assert.IsFalse(bank.EllSzla("00000000-12345678-12345678"));
+            Assert.IsFalse(bank.EllSzla("00000001-00000001"));
+            Assert.IsFalse(bank.Penzkivet("00000000-12345678-12345678", 10));
+        }
+
+        [TestMethod()]
+        public void PenzkivetTest()
+        {
+            TBank bank = new TBank("Anna", "1990.03.15", "11111111-22222222-33333333", 1000);
+            Assert.IsFalse(bank.Penzkivet("44444444-55555555-66666666", 10));
+            Assert.IsTrue(bank.Penzkivet("11111111-22222222-33333333", 400));
+            Assert.IsFalse(bank.Penzkivet("11111111-22222222-33333333", 600));
+            Assert.IsTrue(bank.Penzkivet("11111111-22222222-33333333", 599));
+        }
+
+        [TestMethod()]
+        public void PenzJovairTest()
+        {
+            TBank bank = new TBank("Anna", "1990.03.15", "11111111-22222222-33333333", 1000);
+            TBank other = new TBank("Bela", "1985.11.02", "12345678-87654321-11223344", 100);
+            Assert.IsTrue(other.PenzJovair(bank, 500));
+            Assert.IsFalse(bank.Penzkivet("11111111-22222222-33333333", 1500));
+            Assert.IsTrue(bank.Penzkivet("11111111-22222222-33333333", 1499));
+        }
+
+        [TestMethod()]
+        public void AtutalTest()
+        {
+            TBank kuldo = new TBank("Anna", "1990.03.15", "11111111-22222222-33333333", 1000);
+            TBank kedvezmenyezett = new TBank("Bela", "1985.11.02", "12345678-87654321-11223344", 100);
+            Assert.IsFalse(kuldo.Atutal(kuldo, kedvezmenyezett, 1000));
+            Assert.IsTrue(kuldo.Atutal(kuldo, kedvezmenyezett, 300));
+            Assert.IsFalse(kuldo.Penzkivet("11111111-22222222-33333333", 700));
+            Assert.IsTrue(kuldo.Penzkivet("11111111-22222222-33333333", 699));
+            Assert.IsFalse(kedvezmenyezett.Penzkivet("12345678-87654321-11223344", 400));
+            Assert.IsTrue(kedvezmenyezett.Penzkivet("12345678-87654321-11223344", 399));
+        }
+
+        [TestMethod()]
+        public void GetTulajTest()
+        {
+            TBank bank = new TBank("Anna", "1990.03.15", "11111111-22222222-33333333", 1000);
+            TBank other = new TBank("Bela", "1985.11.02", "12345678-87654321-11223344", 100);
+            Assert.AreEqual("Bela", bank.getTulaj(other));
+        }
+
+        [TestMethod()]
+        public void GetSzamlakTest()
+        {
+            List<TBank> users = new List<TBank>
+            {
+                new TBank("Anna", "1990.03.15", "11111111-22222222-33333333", 1000),
+                new TBank("Bela", "1985.11.02", "12345678-87654321-11223344", 100),
+                new TBank("Anna", "1990.03.15", "44444444-55555555-66666666", 500)
+            };
+            Assert.AreEqual(0, users[1].getSzamlak("Dora", users).Count);
+            CollectionAssert.AreEqual(new List<string> { "11111111-22222222-33333333", "44444444-55555555-66666666" },
+                users[1].getSzamlak("Anna", users));
         }
     }
 }
