@@ -7,6 +7,9 @@ namespace Bank_Teszt.Tests
     [TestClass()]
     public class TBankTests
     {
+        private const string Szamla1 = "11111111-22222222-33333333";
+        private const string Szamla2 = "12345678-87654321-11223344";
+
         [TestMethod()]
         public void TBankTest()
         {
@@ -61,41 +64,41 @@ namespace Bank_Teszt.Tests
         [TestMethod()]
         public void PenzkivetTest()
         {
-            TBank bank = new TBank("Anna", "1990.03.15", "11111111-22222222-33333333", 1000);
+            TBank bank = new TBank("Anna", "1990.03.15", Szamla1, 1000);
             Assert.IsFalse(bank.Penzkivet("44444444-55555555-66666666", 10));
-            Assert.IsTrue(bank.Penzkivet("11111111-22222222-33333333", 400));
-            Assert.IsFalse(bank.Penzkivet("11111111-22222222-33333333", 600));
-            Assert.IsTrue(bank.Penzkivet("11111111-22222222-33333333", 599));
+            Assert.IsTrue(bank.Penzkivet(Szamla1, 400));
+            Assert.IsFalse(bank.Penzkivet(Szamla1, 600));
+            Assert.IsTrue(bank.Penzkivet(Szamla1, 599));
         }
 
         [TestMethod()]
         public void PenzJovairTest()
         {
-            TBank bank = new TBank("Anna", "1990.03.15", "11111111-22222222-33333333", 1000);
-            TBank other = new TBank("Bela", "1985.11.02", "12345678-87654321-11223344", 100);
+            TBank bank = new TBank("Anna", "1990.03.15", Szamla1, 1000);
+            TBank other = new TBank("Bela", "1985.11.02", Szamla2, 100);
             Assert.IsTrue(other.PenzJovair(bank, 500));
-            Assert.IsFalse(bank.Penzkivet("11111111-22222222-33333333", 1500));
-            Assert.IsTrue(bank.Penzkivet("11111111-22222222-33333333", 1499));
+            Assert.IsFalse(bank.Penzkivet(Szamla1, 1500));
+            Assert.IsTrue(bank.Penzkivet(Szamla1, 1499));
         }
 
         [TestMethod()]
         public void AtutalTest()
         {
-            TBank kuldo = new TBank("Anna", "1990.03.15", "11111111-22222222-33333333", 1000);
-            TBank kedvezmenyezett = new TBank("Bela", "1985.11.02", "12345678-87654321-11223344", 100);
+            TBank kuldo = new TBank("Anna", "1990.03.15", Szamla1, 1000);
+            TBank kedvezmenyezett = new TBank("Bela", "1985.11.02", Szamla2, 100);
             Assert.IsFalse(kuldo.Atutal(kuldo, kedvezmenyezett, 1000));
             Assert.IsTrue(kuldo.Atutal(kuldo, kedvezmenyezett, 300));
-            Assert.IsFalse(kuldo.Penzkivet("11111111-22222222-33333333", 700));
-            Assert.IsTrue(kuldo.Penzkivet("11111111-22222222-33333333", 699));
-            Assert.IsFalse(kedvezmenyezett.Penzkivet("12345678-87654321-11223344", 400));
-            Assert.IsTrue(kedvezmenyezett.Penzkivet("12345678-87654321-11223344", 399));
+            Assert.IsFalse(kuldo.Penzkivet(Szamla1, 700));
+            Assert.IsTrue(kuldo.Penzkivet(Szamla1, 699));
+            Assert.IsFalse(kedvezmenyezett.Penzkivet(Szamla2, 400));
+            Assert.IsTrue(kedvezmenyezett.Penzkivet(Szamla2, 399));
         }
 
         [TestMethod()]
         public void GetTulajTest()
         {
-            TBank bank = new TBank("Anna", "1990.03.15", "11111111-22222222-33333333", 1000);
-            TBank other = new TBank("Bela", "1985.11.02", "12345678-87654321-11223344", 100);
+            TBank bank = new TBank("Anna", "1990.03.15", Szamla1, 1000);
+            TBank other = new TBank("Bela", "1985.11.02", Szamla2, 100);
             Assert.AreEqual("Bela", bank.getTulaj(other));
         }
 
@@ -104,12 +107,12 @@ namespace Bank_Teszt.Tests
         {
             List<TBank> users = new List<TBank>
             {
-                new TBank("Anna", "1990.03.15", "11111111-22222222-33333333", 1000),
-                new TBank("Bela", "1985.11.02", "12345678-87654321-11223344", 100),
+                new TBank("Anna", "1990.03.15", Szamla1, 1000),
+                new TBank("Bela", "1985.11.02", Szamla2, 100),
                 new TBank("Anna", "1990.03.15", "44444444-55555555-66666666", 500)
             };
             Assert.AreEqual(0, users[1].getSzamlak("Dora", users).Count);
-            CollectionAssert.AreEqual(new List<string> { "11111111-22222222-33333333", "44444444-55555555-66666666" },
+            CollectionAssert.AreEqual(new List<string> { Szamla1, "44444444-55555555-66666666" },
                 users[1].getSzamlak("Anna", users));
         }
     }
