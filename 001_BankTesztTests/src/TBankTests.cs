@@ -14,8 +14,8 @@ namespace Bank_Teszt.Tests
         public void TBankTest()
         {
             // The relative path resolves against the test run's working directory.
-            System.IO.FileStream fs = new System.IO.FileStream("szmla_gen.csv", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            System.IO.StreamReader sr = new System.IO.StreamReader(fs);
+            using System.IO.FileStream fs = new System.IO.FileStream("szmla_gen.csv", System.IO.FileMode.Open, System.IO.FileAccess.Read);
+            using System.IO.StreamReader sr = new System.IO.StreamReader(fs);
 
 
             string line = sr.ReadLine();
@@ -58,6 +58,8 @@ namespace Bank_Teszt.Tests
             Assert.IsTrue(bank.EllSzla("00000001-00000001-00000001"));
             Assert.IsFalse(bank.EllSzla("00000000-12345678-12345678"));
             Assert.IsFalse(bank.EllSzla("00000001-00000001"));
+            Assert.IsFalse(bank.EllSzla("ABCDEFGH-12345678-12345678"));
+            Assert.IsFalse(bank.EllSzla("11111111-22222222-333333334"));
             Assert.IsFalse(bank.Penzkivet("00000000-12345678-12345678", 10));
         }
 
@@ -114,6 +116,7 @@ namespace Bank_Teszt.Tests
             Assert.AreEqual(0, users[1].getSzamlak("Dora", users).Count);
             CollectionAssert.AreEqual(new List<string> { Szamla1, "44444444-55555555-66666666" },
                 users[1].getSzamlak("Anna", users));
+            CollectionAssert.AreEqual(new List<string> { Szamla2 }, users[1].getSzamlak("Bela", users));
         }
     }
 }

@@ -13,9 +13,9 @@ namespace Bank_Teszt
 
         private static string pattern = "^00000000";
         /// <summary>
-        /// Not anchored at the end, so trailing text after the third block still passes.
+        /// Anchored at both ends: exactly three blocks of eight digits.
         /// </summary>
-        private static string pattern2 = "........-{1}[0-9]{8}-{1}[0-9]{8}";
+        private static string pattern2 = "^[0-9]{8}-{1}[0-9]{8}-{1}[0-9]{8}$";
 
         Regex regex = new Regex(pattern);
         Regex regex2 = new Regex(pattern2);
@@ -79,10 +79,11 @@ namespace Bank_Teszt
             return user.nev;
         }
         /// <summary>
-        /// Results accumulate in the shared field, so repeated calls return earlier matches again.
+        /// Each call starts a new list in the shared field, so it holds only this call's matches.
         /// </summary>
         public List<string> getSzamlak(string nev, List<TBank> users)
         {
+            szamlak = new List<string>();
 
             foreach (TBank user in users)
             {
