@@ -36,9 +36,9 @@ namespace Bank_Teszt
         {
             // Split on '-' keeps the first block in element 0 even without a dash, so the prefix
             // check never indexes out of range.
-            string[] radek = szlaszam.Split('-');
+            string[] darabok = szlaszam.Split('-');
             // A first block of eight zeros is rejected even if the rest matches.
-            if (!regex.IsMatch(radek[0]))
+            if (!regex.IsMatch(darabok[0]))
             {
                 if (regex2.IsMatch(szlaszam))
                 {
